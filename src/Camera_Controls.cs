@@ -8,8 +8,8 @@ public class Camera_Controls : MonoBehaviour
 {
     public float moveSpeed = 0.3f;
     public float backSpeed = -0.72f;
-    public float rotateLeftSpeed = -1.0f;
-    public float rotateRightSpeed = 1.0f;
+    public float rotateLeftSpeed = -60f;
+    public float rotateRightSpeed = 60f;
     public float shiftSpeed = -.4f;
     public float spaceSpeed = .4f;
     // Start is called before the first frame update
@@ -27,9 +27,8 @@ public class Camera_Controls : MonoBehaviour
         }
         if (Input.GetKey(KeyCode.A))
         {
-            // Rotation is a fixed degree step per frame, not scaled by Time.deltaTime, so turn
-            // speed depends on frame rate.
-            transform.Rotate(0, rotateLeftSpeed, 0, Space.World);
+            // Degrees per second, scaled by Time.deltaTime like movement.
+            transform.Rotate(0, rotateLeftSpeed * Time.deltaTime, 0, Space.World);
         }
         if (Input.GetKey(KeyCode.S))
         {
@@ -38,7 +37,7 @@ public class Camera_Controls : MonoBehaviour
         }
         if (Input.GetKey(KeyCode.D))
         {
-            transform.Rotate(0, rotateRightSpeed, 0, Space.World);
+            transform.Rotate(0, rotateRightSpeed * Time.deltaTime, 0, Space.World);
         }
         //Vertical controls
         if (Input.GetKey(KeyCode.LeftShift))
