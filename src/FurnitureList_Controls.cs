@@ -30,7 +30,7 @@ public class FurnitureList_Controls : MonoBehaviour
     /// </summary>
     public void SpawnProp(GameObject prop) {
         // Spawns unrotated at the spawn point; the list closes and move mode opens.
-        Instantiate(prop, spawnPoint.transform.position, Quaternion.Euler(0f, 0f, 0f));
+        Instantiate(prop, spawnPoint.transform.position, Quaternion.identity);
         furnitureList.SetActive(false);
         moveFurnitureModeCanvas.SetActive(true);
         blocker.SetActive(false);

@@ -31,6 +31,7 @@ public struct Vector3
 public struct Quaternion
 {
     internal N.Quaternion q;
+    public static Quaternion identity => Euler(0, 0, 0);
 
     const float Degree = MathF.PI / 180;
 
@@ -127,7 +128,7 @@ public class Component : Object
 public class Transform : Component
 {
     public Vector3 position;
-    public Quaternion rotation = Quaternion.Euler(0, 0, 0);
+    public Quaternion rotation = Quaternion.identity;
     public Vector3 forward => Vector3.forward.By(rotation);
 
     // Along the object's own axes.
